@@ -148,22 +148,12 @@ namespace UnityEngine
 			GUI.group = new Vector2();
 		}
 
-		public static void Box(Rect position, string text)
+		public static void Box(Rect position, string text, GUIStyle style = null)
 		{
 			GUI.Draw("Box", position, text);
 		}
 
-		public static void Box(Rect position, string text, GUIStyle style)
-		{
-			GUI.Draw("Box", position, text);
-		}
-
-		public static void Label(Rect position, string text)
-		{
-			GUI.Draw("Label", position, text);
-		}
-
-		public static void Label(Rect position, string text, GUIStyle style)
+		public static void Label(Rect position, string text, GUIStyle style = null)
 		{
 			GUI.Draw("Label", position, text);
 		}
