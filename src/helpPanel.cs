@@ -2,10 +2,6 @@ using UnityEngine;
 
 public class helpPanel : MonoBehaviour
 {
-	public helpPanel()
-	{
-	}
-
 	void Awake()
 	{
 		// Each Awake overwrites the static reference, so with several instances the last one
